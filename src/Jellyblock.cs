@@ -20,6 +20,7 @@ public class JellyBlock : MonoBehaviour
         SpringJoint ua;
         int i = 0;
         for (int n = ((Array)a).Length; i < n; i++) {
+            ((SpringJoint)a[i]).GetComponent<Collider>().material = bouncy;
         }
     }
 
@@ -52,6 +53,7 @@ public class JellyBlock : MonoBehaviour
         int j = 0;
         for (int o = ((Array)b).Length; j < o; j++)
         {
+            ((JointCollision)b[j]).otherCollider = GetComponent<Collider>();
         }
     }
     public virtual void Main() { }
