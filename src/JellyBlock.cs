@@ -17,9 +17,8 @@ public class JellyBlock : MonoBehaviour
     public virtual void Start()
     {
         Component[] a = GetComponentsInChildren(typeof(SpringJoint));
-        SpringJoint ua;
         int i = 0;
-        for (int n = ((Array)a).Length; i < n; i++) {
+        for (int n = a.Length; i < n; i++) {
             ((SpringJoint)a[i]).GetComponent<Collider>().material = bouncy;
         }
     }
@@ -33,9 +32,8 @@ public class JellyBlock : MonoBehaviour
         // GetComponentsInChildren also returns components on this object itself, so a SpringJoint
         // here would be tied to its own body.
         Component[] a = GetComponentsInChildren(typeof(SpringJoint));
-        SpringJoint ua; Component[] b; Component ub;
         int i = 0;
-        for (int n = ((Array)a).Length; i < n; i++)
+        for (int n = a.Length; i < n; i++)
         {
             ((SpringJoint)a[i]).spring = spring;
             ((SpringJoint)a[i]).damper = damper;
@@ -49,9 +47,9 @@ public class JellyBlock : MonoBehaviour
 			
             ((SpringJoint)a[i]).GetComponent<Rigidbody>().mass = vertexMass;
         }
-        b = GetComponentsInChildren(typeof(JointCollision));
+        Component[] b = GetComponentsInChildren(typeof(JointCollision));
         int j = 0;
-        for (int o = ((Array)b).Length; j < o; j++)
+        for (int o = b.Length; j < o; j++)
         {
             ((JointCollision)b[j]).otherCollider = GetComponent<Collider>();
         }

@@ -14,7 +14,7 @@ public class JointCollision : MonoBehaviour
     public virtual void Update()
     {
         if (otherCollider)
-            Physics.IgnoreCollision((((Component)this).GetComponent<Collider>()), otherCollider);
+            Physics.IgnoreCollision(GetComponent<Collider>(), otherCollider);
     }
     public virtual void Main()
     {
