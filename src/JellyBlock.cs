@@ -16,10 +16,10 @@ public class JellyBlock : MonoBehaviour
 
     public virtual void Start()
     {
-        Component[] a = GetComponentsInChildren(typeof(SpringJoint));
+        Component[] joints = GetComponentsInChildren(typeof(SpringJoint));
         int i = 0;
-        for (int n = a.Length; i < n; i++) {
-            ((SpringJoint)a[i]).GetComponent<Collider>().material = bouncy;
+        for (int n = joints.Length; i < n; i++) {
+            ((SpringJoint)joints[i]).GetComponent<Collider>().material = bouncy;
         }
     }
 
@@ -31,27 +31,27 @@ public class JellyBlock : MonoBehaviour
     {
         // GetComponentsInChildren also returns components on this object itself, so a SpringJoint
         // here would be tied to its own body.
-        Component[] a = GetComponentsInChildren(typeof(SpringJoint));
+        Component[] joints = GetComponentsInChildren(typeof(SpringJoint));
         int i = 0;
-        for (int n = a.Length; i < n; i++)
+        for (int n = joints.Length; i < n; i++)
         {
-            ((SpringJoint)a[i]).spring = spring;
-            ((SpringJoint)a[i]).damper = damper;
-            ((SpringJoint)a[i]).maxDistance = maxDistance;
-            ((SpringJoint)a[i]).minDistance = minDistance;
-            ((SpringJoint)a[i]).connectedBody = GetComponent<Rigidbody>();
-            ((SpringJoint)a[i]).transform.localRotation = Quaternion.identity;
+            ((SpringJoint)joints[i]).spring = spring;
+            ((SpringJoint)joints[i]).damper = damper;
+            ((SpringJoint)joints[i]).maxDistance = maxDistance;
+            ((SpringJoint)joints[i]).minDistance = minDistance;
+            ((SpringJoint)joints[i]).connectedBody = GetComponent<Rigidbody>();
+            ((SpringJoint)joints[i]).transform.localRotation = Quaternion.identity;
             // You must have this or things go all whacky because attached objects do not know to copy
             // the rotation of the jelly cube
-            ((SpringJoint)a[i]).GetComponent<Rigidbody>().freezeRotation = true;
+            ((SpringJoint)joints[i]).GetComponent<Rigidbody>().freezeRotation = true;
 			
-            ((SpringJoint)a[i]).GetComponent<Rigidbody>().mass = vertexMass;
+            ((SpringJoint)joints[i]).GetComponent<Rigidbody>().mass = vertexMass;
         }
-        Component[] b = GetComponentsInChildren(typeof(JointCollision));
+        Component[] collisions = GetComponentsInChildren(typeof(JointCollision));
         int j = 0;
-        for (int o = b.Length; j < o; j++)
+        for (int o = collisions.Length; j < o; j++)
         {
-            ((JointCollision)b[j]).otherCollider = GetComponent<Collider>();
+            ((JointCollision)collisions[j]).otherCollider = GetComponent<Collider>();
         }
     }
     public virtual void Main() { }
